@@ -1,0 +1,182 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Threading;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using VOBJoin.Net.Properties;
+
+namespace VOBJoin.Net {
+	public partial class MainForm : Form {
+		string title = Application.ProductName + " " + Application.ProductVersion;
+		readonly FileJoin fileJoin = new FileJoin();
+		Thread joinThread;
+
+		const int pgDivider = 4;
+		const string filter = "VOB (*.vob)|*.vob|MPEG (*.mpg, *.mpeg)|*.mpg;*.mpeg|All Files (*.*)|*.*";
+
+		public MainForm() {
+			InitializeComponent();
+			// The join thread writes labels and progress bars directly; this turns off the
+			// cross-thread check that would throw on those writes.
+			CheckForIllegalCrossThreadCalls = false;
+			sbpFileStatus.Width = this.Width;
+			this.Text = title;
+			this.MinimumSize = this.Size;
+			pgBar.setBackColor(Color.Green);
+			pgBarFile.setBackColor(Color.Yellow);
+			// Runs on the join thread for every block copied.
+			fileJoin.JoinEvent += new JoinEventHandler(delegate(JoinEventArgs e) {
+				sbpFileStatus.Text = "Current file: " + e.CurrentFile.Name;
+				lblProgress.Text = "Total progress: " + Decimal.Round(e.TotalPercent, 2) + " %";
+				lblFileProgress.Text = "File progress: " + Decimal.Round(e.FilePercent, 2) + " %";
+				pgBar.setPercent(e.TotalPercent);
+				pgBarFile.setPercent(e.FilePercent);
+			});
+			// Runs on the join thread, so EndThread is called from the thread it ends.
+			fileJoin.joinCompleteEvent += new JoinCompleteEventHandler(delegate(JoinCompleteEventArgs e) {
+				EndThread("Done!");
+			});
+		}
+
+		void MainFormResize(object sender, EventArgs e) {
+			sbpFileStatus.Width = this.Width;
+		}
+
+		void ButtAddClick(object sender, EventArgs e) {
+			using (OpenFileDialog fileDialog = new OpenFileDialog()) {
+				fileDialog.Multiselect = true;
+				fileDialog.Filter = filter;
+				if (DialogResult.OK == fileDialog.ShowDialog(this)) {
+					foreach (string filename in fileDialog.FileNames) {
+						AddItem(filename);
+					}
+					buttJoin.Enabled = lvFiles.Items.Count > 0;
+				}
+			}
+		}
+
+		void ButtRemoveClick(object sender, EventArgs e) {
+			RemoveItems();
+		}
+
+		void ButtJoinClick(object sender, EventArgs e) {
+			joinThread = new Thread(JoinFiles);
+			// STA is set because JoinFiles shows a SaveFileDialog on this thread.
+			joinThread.SetApartmentState(ApartmentState.STA);
+			joinThread.Start();
+		}
+		
+		void ButtCancelClick(object sender, EventArgs e) {
+			EndThread("Stopped");
+		}
+
+		void LvFilesDragEnter(object sender, DragEventArgs e) {
+			if (e.Data.GetDataPresent(DataFormats.FileDrop, false)) {
+				e.Effect = DragDropEffects.All;
+			}
+		}
+
+		void LvFilesDragDrop(object sender, DragEventArgs e) {
+			string[] filenames = (string[])e.Data.GetData(DataFormats.FileDrop);
+			foreach (string filename in filenames) {
+				AddItem(filename);
+			}
+			buttJoin.Enabled = lvFiles.Items.Count > 0;
+		}
+
+		/// <summary>
+		/// Files that are missing or not .vob, .mpg or .mpeg are ignored silently; the same file
+		/// may be added more than once.
+		/// </summary>
+		void AddItem(string filename) {
+			if (!File.Exists(filename)) {
+				return;
+			}
+			FileInfo info = new FileInfo(filename);
+			string ext = info.Extension.ToLower();
+			if (!ext.Equals(".vob") && !ext.Equals(".mpg") && !ext.Equals(".mpeg")) {
+				return;
+			}
+
+			// JoinFiles reads the full path from column index 2, so the column order must stay as
+			// is.
+			ListViewItem item = new ListViewItem(new string[] { info.Name, info.Length.ToString(), info.FullName });
+			lvFiles.Items.Add(item);
+		}
+
+		void ButtMoveUpClick(object sender, EventArgs e) {
+			ListViewSelectionMover.MoveSelectedUp(lvFiles);
+			lvFiles.Focus();
+		}
+
+		void ButtMoveDownClick(object sender, EventArgs e) {
+			ListViewSelectionMover.MoveSelectedDown(lvFiles);
+			lvFiles.Focus();
+		}
+
+		void LvFilesKeyDown(object sender, KeyEventArgs e) {
+			if (e.KeyValue == (int)Keys.Delete) {
+				RemoveItems();
+			}
+		}
+
+		void RemoveItems() {
+			// Removing through Items.Remove leaves the selection view consistent as items go.
+			foreach (ListViewItem item in lvFiles.SelectedItems) {
+				lvFiles.Items.Remove(item);
+			}
+			buttJoin.Enabled = lvFiles.Items.Count > 0;
+		}
+
+		void JoinFiles() {
+			SaveFileDialog fileDialog = new SaveFileDialog();
+			fileDialog.Filter = filter;
+			if (DialogResult.OK == fileDialog.ShowDialog(this)) {
+				buttCancel.Enabled = true;
+				sbpFileStatus.Text = string.Empty;
+				int noOfFiles = lvFiles.Items.Count;
+				string[] files = new string[noOfFiles];
+				for (int i = 0; i < noOfFiles; i++) {
+					// Files are joined in the order the list shows them.
+					files[i] = new FileInfo(lvFiles.Items[i].SubItems[2].Text).FullName;
+				}
+				fileJoin.Join(files, fileDialog.FileName);
+			}
+		}
+
+		void EndThread(string statusMess) {
+			buttCancel.Enabled = false;
+			sbpFileStatus.Text = statusMess;
+			this.Text = title;
+			// Abort also ends the join thread when called from its own completion event. Stop
+			// before Join is clicked finds joinThread null.
+			if (joinThread.IsAlive) {
+				joinThread.Abort();
+			}
+		}
+
+		static string GetDifferenceDate(DateTime date1, DateTime date2) {
+			// date1 must not be earlier than date2; otherwise the text "Not valid" is returned.
+			if (DateTime.Compare(date1, date2) >= 0) {
+				TimeSpan duration = date1.Subtract(date2);
+				return string.Format("{0} days, {1} hours, {2} minutes, {3} seconds", duration.Days, duration.Hours, duration.Minutes, duration.Seconds);
+			} else {
+				return "Not valid";
+			}
+		}
+
+		static void CheckVersion() {
+			VersionChecker.CheckForNewVersion(
+				"http://www.updates.example/versions/vobjoin_version.aspx?fw=" + DotNetVersion.FrameworkVersions(), 
+				"vobjoin");
+		}
+
+		void MainForm_Load(object sender, EventArgs e) {
+			// check for new version
+			Thread versionCheckThread = new Thread(new ThreadStart(CheckVersion));
+			// The check runs on its own thread so a slow network does not delay the form.
+			versionCheckThread.Start();
+		}
+	}
+}
