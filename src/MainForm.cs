@@ -168,7 +168,7 @@ namespace VOBJoin.Net {
 
 		static void CheckVersion() {
 			VersionChecker.CheckForNewVersion(
-				"http://www.updates.example/versions/vobjoin_version.aspx?fw=" + DotNetVersion.FrameworkVersions(), 
+				Settings.Default.UpdateUrl + "?fw=" + DotNetVersion.FrameworkVersions(), 
 				"vobjoin");
 		}
 

@@ -16,5 +16,16 @@ namespace VOBJoin.Net.Properties {
 				return defaultInstance;
 			}
 		}
+		
+		/// <summary>
+		/// The address of the update server's version document; CheckVersion adds the fw parameter.
+		/// </summary>
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("http://www.updates.example/versions/vobjoin_version.aspx")]
+		public string UpdateUrl {
+			get {
+				return ((string)(this["UpdateUrl"]));
+			}
+		}
 	}
 }
