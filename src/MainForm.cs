@@ -17,25 +17,33 @@ namespace VOBJoin.Net {
 
 		public MainForm() {
 			InitializeComponent();
-			// The join thread writes labels and progress bars directly; this turns off the
-			// cross-thread check that would throw on those writes.
+			// JoinFiles shows its dialog and reads the list on the join thread; this turns off the
+			// cross-thread check that would throw there.
 			CheckForIllegalCrossThreadCalls = false;
 			sbpFileStatus.Width = this.Width;
 			this.Text = title;
 			this.MinimumSize = this.Size;
 			pgBar.setBackColor(Color.Green);
 			pgBarFile.setBackColor(Color.Yellow);
-			// Runs on the join thread for every block copied.
+			// Raised on the join thread for every block copied; the controls change on the UI thread.
 			fileJoin.JoinEvent += new JoinEventHandler(delegate(JoinEventArgs e) {
-				sbpFileStatus.Text = "Current file: " + e.CurrentFile.Name;
-				lblProgress.Text = "Total progress: " + Decimal.Round(e.TotalPercent, 2) + " %";
-				lblFileProgress.Text = "File progress: " + Decimal.Round(e.FilePercent, 2) + " %";
-				pgBar.setPercent(e.TotalPercent);
-				pgBarFile.setPercent(e.FilePercent);
+				Invoke((MethodInvoker)delegate {
+					// An update queued as Stop was clicked runs after EndThread and is dropped.
+					if (!buttCancel.Enabled) {
+						return;
+					}
+					sbpFileStatus.Text = "Current file: " + e.CurrentFile.Name;
+					lblProgress.Text = "Total progress: " + Decimal.Round(e.TotalPercent, 2) + " %";
+					lblFileProgress.Text = "File progress: " + Decimal.Round(e.FilePercent, 2) + " %";
+					pgBar.setPercent(e.TotalPercent);
+					pgBarFile.setPercent(e.FilePercent);
+				});
 			});
-			// Runs on the join thread, so EndThread is called from the thread it ends.
+			// Raised on the join thread; EndThread runs on the UI thread and ends the join thread.
 			fileJoin.joinCompleteEvent += new JoinCompleteEventHandler(delegate(JoinCompleteEventArgs e) {
-				EndThread("Done!");
+				Invoke((MethodInvoker)delegate {
+					EndThread("Done!");
+				});
 			});
 		}
 
@@ -149,7 +157,7 @@ namespace VOBJoin.Net {
 			buttCancel.Enabled = false;
 			sbpFileStatus.Text = statusMess;
 			this.Text = title;
-			// Abort also ends the join thread when called from its own completion event. Stop
+			// Abort also ends the join thread while it waits in its completion event. Stop
 			// before Join is clicked finds joinThread null.
 			if (joinThread.IsAlive) {
 				joinThread.Abort();

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -91,6 +92,39 @@ namespace VOBJoin.Net.Tests {
 				Assert.Equal(new[] { "a.vob", "d.vob", "b.vob", "c.vob" }, Names(lvFiles));
 				Call(form, "ButtMoveDownClick", null, null);
 				Assert.Equal(new[] { "a.vob", "d.vob", "b.vob", "c.vob" }, Names(lvFiles));
+			}
+		}
+
+		[Fact]
+		public void JoinThreadChangesControlsOnlyThroughTheUIThread() {
+			using (MainForm form = FormWithFiles("a.vob", "b.vob")) {
+				// Invoke needs the form's handle.
+				Assert.NotEqual(IntPtr.Zero, form.Handle);
+				Button buttCancel = Field<Button>(form, "buttCancel");
+				StatusBarPanel sbpFileStatus = Field<StatusBarPanel>(form, "sbpFileStatus");
+				Label lblProgress = Field<Label>(form, "lblProgress");
+				FileJoin fileJoin = Field<FileJoin>(form, "fileJoin");
+				string path = Field<ListView>(form, "lvFiles").Items[0].SubItems[2].Text;
+				// An update that arrives after Stop leaves the status as it is.
+				sbpFileStatus.Text = "Stopped";
+				JoinEventHandler joinEvent = (JoinEventHandler)typeof(FileJoin).GetField("JoinEvent", Private).GetValue(fileJoin);
+				joinEvent(new JoinEventArgs(new FileInfo(path), 10, 5, 5));
+				Assert.Equal("Stopped", sbpFileStatus.Text);
+
+				Thread uiThread = Thread.CurrentThread;
+				bool changedElsewhere = false;
+				lblProgress.TextChanged += delegate { changedElsewhere |= Thread.CurrentThread != uiThread; };
+				Thread joinThread = new Thread(delegate() { fileJoin.Join(new string[] { path }, path + ".out"); });
+				typeof(MainForm).GetField("joinThread", Private).SetValue(form, joinThread);
+				buttCancel.Enabled = true;
+				joinThread.Start();
+				while (joinThread.IsAlive) {
+					Application.DoEvents();
+				}
+				Assert.False(changedElsewhere);
+				Assert.Equal("Done!", sbpFileStatus.Text);
+				Assert.Equal("Total progress: 100 %", lblProgress.Text);
+				Assert.False(buttCancel.Enabled);
 			}
 		}
 	}
