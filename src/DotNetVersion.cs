@@ -17,6 +17,7 @@ namespace VOBJoin.Net {
 					if (installedVersions.LastIndexOf(",") > 0) {
 						installedVersions = installedVersions.Substring(0, installedVersions.LastIndexOf(","));
 					}
+					baseKey.Close();
 				}
 			} catch { }
 			return installedVersions;

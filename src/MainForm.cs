@@ -17,9 +17,6 @@ namespace VOBJoin.Net {
 
 		public MainForm() {
 			InitializeComponent();
-			// JoinFiles shows its dialog and reads the list on the join thread; this turns off the
-			// cross-thread check that would throw there.
-			CheckForIllegalCrossThreadCalls = false;
 			sbpFileStatus.Width = this.Width;
 			this.Text = title;
 			this.MinimumSize = this.Size;
@@ -27,23 +24,31 @@ namespace VOBJoin.Net {
 			pgBarFile.setBackColor(Color.Yellow);
 			// Raised on the join thread for every block copied; the controls change on the UI thread.
 			fileJoin.JoinEvent += new JoinEventHandler(delegate(JoinEventArgs e) {
-				Invoke((MethodInvoker)delegate {
-					// An update queued as Stop was clicked runs after EndThread and is dropped.
-					if (!buttCancel.Enabled) {
-						return;
-					}
-					sbpFileStatus.Text = "Current file: " + e.CurrentFile.Name;
-					lblProgress.Text = "Total progress: " + Decimal.Round(e.TotalPercent, 2) + " %";
-					lblFileProgress.Text = "File progress: " + Decimal.Round(e.FilePercent, 2) + " %";
-					pgBar.setPercent(e.TotalPercent);
-					pgBarFile.setPercent(e.FilePercent);
-				});
+				try {
+					Invoke((MethodInvoker)delegate {
+						// An update queued as Stop was clicked runs after EndThread and is dropped.
+						if (!buttCancel.Enabled) {
+							return;
+						}
+						sbpFileStatus.Text = "Current file: " + e.CurrentFile.Name;
+						lblProgress.Text = "Total progress: " + Decimal.Round(e.TotalPercent, 2) + " %";
+						lblFileProgress.Text = "File progress: " + Decimal.Round(e.FilePercent, 2) + " %";
+						pgBar.setPercent(e.TotalPercent);
+						pgBarFile.setPercent(e.FilePercent);
+					});
+				} catch (InvalidOperationException) {
+					// Invoke throws once the window is closed; the join goes on without it.
+				}
 			});
 			// Raised on the join thread; EndThread runs on the UI thread and ends the join thread.
 			fileJoin.joinCompleteEvent += new JoinCompleteEventHandler(delegate(JoinCompleteEventArgs e) {
-				Invoke((MethodInvoker)delegate {
-					EndThread("Done!");
-				});
+				try {
+					Invoke((MethodInvoker)delegate {
+						EndThread("Done!");
+					});
+				} catch (InvalidOperationException) {
+					// The window is closed and there is nothing left to show.
+				}
 			});
 		}
 
@@ -69,8 +74,11 @@ namespace VOBJoin.Net {
 		}
 
 		void ButtJoinClick(object sender, EventArgs e) {
+			// One join at a time, so that Stop always reaches the running one.
+			if (joinThread != null && joinThread.IsAlive) {
+				return;
+			}
 			joinThread = new Thread(JoinFiles);
-			// STA is set because JoinFiles shows a SaveFileDialog on this thread.
 			joinThread.SetApartmentState(ApartmentState.STA);
 			joinThread.Start();
 		}
@@ -140,15 +148,21 @@ namespace VOBJoin.Net {
 		void JoinFiles() {
 			SaveFileDialog fileDialog = new SaveFileDialog();
 			fileDialog.Filter = filter;
-			if (DialogResult.OK == fileDialog.ShowDialog(this)) {
-				buttCancel.Enabled = true;
-				sbpFileStatus.Text = string.Empty;
-				int noOfFiles = lvFiles.Items.Count;
-				string[] files = new string[noOfFiles];
-				for (int i = 0; i < noOfFiles; i++) {
-					// Files are joined in the order the list shows them.
-					files[i] = new FileInfo(lvFiles.Items[i].SubItems[2].Text).FullName;
+			string[] files = null;
+			// The dialog and the controls belong to the UI thread; only the copying runs here.
+			Invoke((MethodInvoker)delegate {
+				if (DialogResult.OK == fileDialog.ShowDialog(this)) {
+					buttCancel.Enabled = true;
+					sbpFileStatus.Text = string.Empty;
+					int noOfFiles = lvFiles.Items.Count;
+					files = new string[noOfFiles];
+					for (int i = 0; i < noOfFiles; i++) {
+						// Files are joined in the order the list shows them.
+						files[i] = new FileInfo(lvFiles.Items[i].SubItems[2].Text).FullName;
+					}
 				}
+			});
+			if (files != null) {
 				fileJoin.Join(files, fileDialog.FileName);
 			}
 		}

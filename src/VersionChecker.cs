@@ -14,7 +14,7 @@ namespace VOBJoin.Net {
 		public static void CheckForNewVersion(string targetUrl, string nodeName) {
 			string url = string.Empty;
 			Version newVer = null;
-			XmlTextReader textReader;
+			XmlTextReader textReader = null;
 			try {
 				// create reader
 				textReader = new XmlTextReader(targetUrl);
@@ -47,7 +47,12 @@ namespace VOBJoin.Net {
 					}
 				}
 				textReader.Close();
-			} catch (Exception) {}
+			} catch (Exception) {
+				// A failed download or bad version text still closes the reader.
+				if (textReader != null) {
+					textReader.Close();
+				}
+			}
 			// check version
 			if (newVer != null) {
 				Version curVer = Assembly.GetExecutingAssembly().GetName().Version;

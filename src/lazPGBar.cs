@@ -88,8 +88,8 @@ namespace VOBJoin.Net {
 			Graphics graphics = e.Graphics;
 			Point pt = pgPanel.Location;
 			// The gradient spans the whole panel, so the shading stays fixed while the bar width
-			// changes.
-			LinearGradientBrush brush = new LinearGradientBrush(new Point(pt.X, pgPanel.Location.Y), new Point(pgPanel.Width, pgPanel.Height), Color.White, Color.Black);
+			// changes; it is half transparent, so the color set by setBackColor shows through.
+			LinearGradientBrush brush = new LinearGradientBrush(new Point(pt.X, pgPanel.Location.Y), new Point(pgPanel.Width, pgPanel.Height), Color.FromArgb(128, Color.White), Color.FromArgb(128, Color.Black));
 			graphics.FillRectangle(brush, this.ClientRectangle);
 			brush.Dispose();
 		}

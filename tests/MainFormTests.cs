@@ -96,6 +96,36 @@ namespace VOBJoin.Net.Tests {
 		}
 
 		[Fact]
+		public void JoinAsksForTheOutputFileOnTheUIThread() {
+			using (MainForm form = FormWithFiles("a.vob")) {
+				Assert.NotEqual(IntPtr.Zero, form.Handle);
+				Form dialog = null;
+				System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
+				closer.Interval = 100;
+				closer.Tick += delegate {
+					foreach (Form open in Application.OpenForms) {
+						if (open != form) {
+							dialog = open;
+						}
+					}
+					if (dialog != null) {
+						closer.Stop();
+						dialog.Close();
+					}
+				};
+				closer.Start();
+				Call(form, "ButtJoinClick", null, null);
+				Thread joinThread = Field<Thread>(form, "joinThread");
+				DateTime end = DateTime.Now.AddSeconds(10);
+				while (joinThread.IsAlive && DateTime.Now < end) {
+					Application.DoEvents();
+				}
+				Assert.False(joinThread.IsAlive);
+				Assert.False(dialog.InvokeRequired);
+			}
+		}
+
+		[Fact]
 		public void JoinThreadChangesControlsOnlyThroughTheUIThread() {
 			using (MainForm form = FormWithFiles("a.vob", "b.vob")) {
 				// Invoke needs the form's handle.
@@ -125,6 +155,10 @@ namespace VOBJoin.Net.Tests {
 				Assert.Equal("Done!", sbpFileStatus.Text);
 				Assert.Equal("Total progress: 100 %", lblProgress.Text);
 				Assert.False(buttCancel.Enabled);
+
+				// Once the window is closed, the join goes on without it.
+				form.Dispose();
+				joinEvent(new JoinEventArgs(new FileInfo(path), 10, 5, 5));
 			}
 		}
 	}

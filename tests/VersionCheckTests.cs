@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.Net;
 using System.Net.Sockets;
@@ -8,6 +9,26 @@ using Xunit;
 
 namespace VOBJoin.Net.Tests {
 	public class VersionCheckTests {
+		class RequestRecorder : IWebRequestCreate {
+			public Uri Requested;
+
+			public WebRequest Create(Uri uri) {
+				Requested = uri;
+				throw new WebException("Recorded only");
+			}
+		}
+
+		[Fact]
+		public void CheckVersionAsksTheUpdateServerOverHttps() {
+			RequestRecorder recorder = new RequestRecorder();
+			WebRequest.RegisterPrefix("https://www.updates.example/", recorder);
+
+			typeof(MainForm).GetMethod("CheckVersion", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+
+			Assert.NotNull(recorder.Requested);
+			Assert.Equal("/versions/vobjoin_version.aspx", recorder.Requested.AbsolutePath);
+		}
+
 		[Fact]
 		public void CheckVersionAsksTheConfiguredServerWithTheFrameworkVersions() {
 			TcpListener portFinder = new TcpListener(IPAddress.Loopback, 0);
@@ -29,9 +50,11 @@ namespace VOBJoin.Net.Tests {
 				serving.Start();
 				Assembly program = typeof(MainForm).Assembly;
 				ApplicationSettingsBase settings = (ApplicationSettingsBase)program.GetType("VOBJoin.Net.Properties.Settings").GetProperty("Default").GetValue(null);
+				object defaultUrl = settings["UpdateUrl"];
 				settings["UpdateUrl"] = "http://127.0.0.1:" + port + "/versions/vobjoin_version.aspx";
 
 				typeof(MainForm).GetMethod("CheckVersion", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+				settings["UpdateUrl"] = defaultUrl;
 
 				Assert.True(serving.Join(5000));
 			}

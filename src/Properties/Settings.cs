@@ -21,7 +21,7 @@ namespace VOBJoin.Net.Properties {
 		/// The address of the update server's version document; CheckVersion adds the fw parameter.
 		/// </summary>
 		[global::System.Configuration.ApplicationScopedSettingAttribute()]
-		[global::System.Configuration.DefaultSettingValueAttribute("http://www.updates.example/versions/vobjoin_version.aspx")]
+		[global::System.Configuration.DefaultSettingValueAttribute("https://www.updates.example/versions/vobjoin_version.aspx")]
 		public string UpdateUrl {
 			get {
 				return ((string)(this["UpdateUrl"]));
