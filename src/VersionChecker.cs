@@ -46,9 +46,9 @@ namespace VOBJoin.Net {
 						}
 					}
 				}
-				textReader.Close();
 			} catch (Exception) {
-				// A failed download or bad version text still closes the reader.
+			} finally {
+				// The reader is closed also after a failed download or bad version text.
 				if (textReader != null) {
 					textReader.Close();
 				}
