@@ -12,11 +12,9 @@ namespace VOBJoin.Net {
 		public static void MoveSelectedUp(ListView listView) {
 			int i = 0;
 			bool listModified = false;
-			bool nextItemSelected = false;
 			int count = listView.Items.Count;
 			for (; i < count; i++) {
-				nextItemSelected = !listView.SelectedIndices.Contains(i);
-				if (nextItemSelected && (i + 1 < count) && listView.SelectedIndices.Contains(i + 1)) {
+				if (!listView.SelectedIndices.Contains(i) && (i + 1 < count) && listView.SelectedIndices.Contains(i + 1)) {
 					if (!listModified) {
 						listModified = true;
 						// Redraw is suspended only once and only if something moves, so EndUpdate
@@ -40,10 +38,8 @@ namespace VOBJoin.Net {
 		public static void MoveSelectedDown(ListView listView) {
 			int i = listView.Items.Count - 1;
 			bool listModified = false;
-			bool nextItemSelected = false;
 			for (; i >= 0; i--) {
-				nextItemSelected = !listView.SelectedIndices.Contains(i);
-				if (nextItemSelected && (i - 1 >= 0) && listView.SelectedIndices.Contains(i - 1)) {
+				if (!listView.SelectedIndices.Contains(i) && (i - 1 >= 0) && listView.SelectedIndices.Contains(i - 1)) {
 					if (!listModified) {
 						listModified = true;
 						listView.BeginUpdate();
