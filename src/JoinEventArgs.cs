@@ -8,10 +8,10 @@ namespace VOBJoin.Net {
 			TotalOutputSize = totalOutputSize;
 			// Example: 300000 of 1200000 bytes written gives 25. A total of zero throws
 			// DivideByZeroException.
-			TotalPercent = ((decimal)totalWritten / (decimal)totalOutputSize) * 100;
+			TotalPercent = ((decimal)totalWritten / totalOutputSize) * 100;
 			// fileWritten is the read position in the current file, so a zero-length file would
 			// divide by zero.
-			FilePercent = ((decimal)fileWritten / (decimal)currentFile.Length) * 100;
+			FilePercent = ((decimal)fileWritten / currentFile.Length) * 100;
 		}
 
 		public FileInfo CurrentFile { get; set; }

@@ -81,16 +81,14 @@ namespace VOBJoin.Net {
 		public void setPercent(decimal p) {
 			// Example: a 120 pixel panel at 25 percent gives a 30 pixel bar. Values above 100 draw
 			// past the panel.
-			pgB.Width = (int)((decimal)pgPanel.Width * (p / 100));
+			pgB.Width = (int)(pgPanel.Width * (p / 100));
 		}
 
 		private void pgB_Paint(object sender, System.Windows.Forms.PaintEventArgs e) {
-			Graphics graphics = e.Graphics;
-			Point pt = pgPanel.Location;
 			// The gradient spans the whole panel, so the shading stays fixed while the bar width
 			// changes; it is half transparent, so the color set by setBackColor shows through.
-			LinearGradientBrush brush = new LinearGradientBrush(new Point(pt.X, pgPanel.Location.Y), new Point(pgPanel.Width, pgPanel.Height), Color.FromArgb(128, Color.White), Color.FromArgb(128, Color.Black));
-			graphics.FillRectangle(brush, this.ClientRectangle);
+			LinearGradientBrush brush = new LinearGradientBrush(pgPanel.Location, new Point(pgPanel.Width, pgPanel.Height), Color.FromArgb(128, Color.White), Color.FromArgb(128, Color.Black));
+			e.Graphics.FillRectangle(brush, this.ClientRectangle);
 			brush.Dispose();
 		}
 
