@@ -79,7 +79,6 @@ namespace VOBJoin.Net {
 				return;
 			}
 			joinThread = new Thread(JoinFiles);
-			joinThread.SetApartmentState(ApartmentState.STA);
 			joinThread.Start();
 		}
 		
